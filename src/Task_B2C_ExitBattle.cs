@@ -13,9 +13,9 @@ namespace Proto
         /// <summary>
         /// Reads nothing, leaving the reader position unchanged.
         /// </summary>
-        public void ParseFormBinary(System.IO.BinaryReader reader) { 
+        public void ParseFormBinary(BinaryReader reader) { 
         }
-        public void ToBinary(System.IO.BinaryWriter writer)
+        public void ToBinary(BinaryWriter writer)
         {
         }
     }
